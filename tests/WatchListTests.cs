@@ -9,11 +9,12 @@ public class WatchListTests
     private static string Load(string text)
     {
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        Directory.CreateDirectory(Path.Combine(folder, "ACLog"));
-        File.WriteAllText(Path.Combine(folder, "ACLog", "WatchList.txt"), text);
+        string file = Path.Combine(folder, "ACLog", "WatchList.txt");
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllText(file, text);
         MainWorker.userPathSettings = Path.Combine(folder, "AR-QSO-Party");
         WatchList.OpenWatchListFile();
-        return Path.Combine(folder, "ACLog", "WatchList.txt");
+        return file;
     }
 
     [Fact]
