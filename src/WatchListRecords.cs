@@ -29,10 +29,10 @@ namespace ZalleDor
                 WatchListRecords.WatchlistRecords.Clear();
                 if (ApplicationPath.FileExists(s))
                 {
-                    foreach (string mastersRecord in FileFunctions.ReadAsciiFile(s, true))
+                    foreach (string line in FileFunctions.ReadAsciiFile(s, true))
                     {
                         VariablesWatchListRecords rec = new VariablesWatchListRecords();
-                        List<string> tokens = StringFunctions.ParseCommaDelimitedData(mastersRecord);
+                        List<string> tokens = StringFunctions.ParseCommaDelimitedData(line);
                         // A line with fewer than two fields throws here, lines already added stay,
                         // and the rest are skipped.
                         rec.Call = tokens[0];
@@ -49,7 +49,7 @@ namespace ZalleDor
         // find description
         public static string SearchWatchList(string Callsign)
         {
-            VariablesWatchListRecords master =
+            VariablesWatchListRecords record =
                     WatchListRecords.WatchlistRecords.Find(delegate (VariablesWatchListRecords s)
                     {
                         // Exact, case-sensitive match; the first record with that call wins.
@@ -57,7 +57,7 @@ namespace ZalleDor
                     }
                     );
             // Unlisted calls give an empty string, never null.
-            return master == null ? "" : master.Description;
+            return record == null ? "" : record.Description;
         }
 
         // find boolean
@@ -65,13 +65,13 @@ namespace ZalleDor
         {
             try
             {
-                VariablesWatchListRecords master =
+                VariablesWatchListRecords record =
                         WatchListRecords.WatchlistRecords.Find(delegate (VariablesWatchListRecords s)
                         {
                             return s.Call == Callsign;
                         }
                         );
-                return master != null;
+                return record != null;
             }
             catch { return false; }
         }
